@@ -85,6 +85,29 @@ namespace GarviVik
 #if DEBUG
                 Debug.WriteLine("Port is open: " + port);
 #endif
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    // Mono never raises DataReceived: poll the port and call the handler
+                    SerialPort polled = _serial;
+                    Thread poller = new Thread(delegate()
+                    {
+                        try
+                        {
+                            while (polled.IsOpen)
+                            {
+                                if (!_escIsOpen && polled.BytesToRead > 0)
+                                    _serial_DataReceived(polled, null);
+                                else
+                                    Thread.Sleep(50);
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    });
+                    poller.IsBackground = true;
+                    poller.Start();
+                }
             }
             catch
             {
@@ -572,6 +595,9 @@ namespace GarviVik
                     case "$ANG5":
                         cboMotorTiming.SelectedIndex = 4;
                         break;
+                    case "$ANG6":
+                        cboMotorTiming.SelectedIndex = 5;
+                        break;
                 }
 
                 // retrieve ATR
@@ -737,7 +763,7 @@ namespace GarviVik
                         else
                         {
                             // Only search one port
-                            if (_serial.PortName != toolStripDropDownButton1.DropDownItems[i].Text)
+                            if (!_serial.IsOpen || _serial.PortName != toolStripDropDownButton1.DropDownItems[i].Text)
                             {
 #if DEBUG
                                 Debug.WriteLine("Time to switch port");
