@@ -46,7 +46,7 @@ class Esc:
     def restart(self):
         self.connected = False
         self.download = None
-        self.announced = 0
+        self.announced = time.time()  # the first announcement comes a second after power-up
 
     def quiet(self):
         # drop announcements the programmer has not read, so its next line is the answer
