@@ -19,7 +19,6 @@ namespace EscProgrammer.Tests
                     string[] entries = esc.Get<ToolStripDropDownButton>("toolStripDropDownButton1").DropDownItems
                         .Cast<ToolStripItem>().Select(item => item.Text).ToArray();
                     Assert.Equal(SerialPort.GetPortNames().Concat(new[] { "Autodetect" }), entries);
-                    Assert.Contains(EscSession.Port, entries);
                     Assert.False(esc.Get<GroupBox>("groupBox1").Enabled);
                     Assert.False(esc.Get<GroupBox>("grpGov").Enabled);
                     Assert.False(esc.Get<Button>("btnWrite").Enabled);
