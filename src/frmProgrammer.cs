@@ -307,7 +307,7 @@ namespace GarviVik
                             Debug.WriteLine("Removing event handler");
 #endif
                             ((SerialPort)sender).DataReceived -= new SerialDataReceivedEventHandler(_serial_DataReceived);
-                            toolStripStatusLabel1.Text = "ESC is connected, retrieving data";
+                            this.BeginInvoke((MethodInvoker)delegate { toolStripStatusLabel1.Text = "ESC is connected, retrieving data"; });
                             UpdateInterface();
                         }
                     }

@@ -56,6 +56,8 @@ namespace EscProgrammer.Tests
                 string.Join(" ", Path.Combine(root, "stubs", "esc.py"), Port, Eeprom, Flash)) { UseShellExecute = false });
             Assert.True(Pump(() => File.Exists(Port) && File.Exists(Eeprom), 5000), "the stand-in did not start");
 
+            // as under a debugger: a control touched off its thread throws
+            Control.CheckForIllegalCrossThreadCalls = true;
             Form = new frmProgrammer();
             Form.Show();
             closer.Interval = 100;
