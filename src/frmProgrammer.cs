@@ -484,10 +484,14 @@ namespace GarviVik
             {
                 // see if the ESC has something to show
                 String result = getESCData("$VER0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $VER0: " + result);
                 fwVersion = result; // we need to store it for later
                 toolStripStatusLabel2.Text = "FW: " + result;
 
                 result = getESCData("$MOD0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $MOD0: " + result);
                 switch (result)
                 {
                     case "$MOD1":
@@ -509,6 +513,8 @@ namespace GarviVik
 
                 // retrieve LVA
                 result = getESCData("$LVA0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $LVA0: " + result);
                 switch (result)
                 {
                     case "$LVA1":
@@ -524,6 +530,8 @@ namespace GarviVik
 
                 // retrieve OVC
                 result = getESCData("$OVC0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $OVC0: " + result);
                 switch (result)
                 {
                     case "$OVC1":
@@ -536,6 +544,8 @@ namespace GarviVik
 
                 // retrieve BRK
                 result = getESCData("$BRK0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $BRK0: " + result);
                 switch (result)
                 {
                     case "$BRK1":
@@ -557,6 +567,8 @@ namespace GarviVik
 
                 // retrieve THR
                 result = getESCData("$THR0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $THR0: " + result);
                 switch (result)
                 {
                     case "$THR1":
@@ -578,6 +590,8 @@ namespace GarviVik
 
                 // retrieve ANG
                 result = getESCData("$ANG0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $ANG0: " + result);
                 switch (result)
                 {
                     case "$ANG1":
@@ -602,6 +616,8 @@ namespace GarviVik
 
                 // retrieve ATR
                 result = getESCData("$ATR0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $ATR0: " + result);
                 switch (result)
                 {
                     case "$ATR1":
@@ -617,6 +633,8 @@ namespace GarviVik
 
                 // retrieve BEC
                 result = getESCData("$BEC0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $BEC0: " + result);
                 switch (result)
                 {
                     case "$BEC1":
@@ -632,6 +650,8 @@ namespace GarviVik
 
                 // Retrieve GOV
                 result = getESCData("$GOV0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $GOV0: " + result);
                 switch (result)
                 {
                     case "$GOV1":
@@ -671,6 +691,8 @@ namespace GarviVik
 
                 // Retrieve HOV
                 result = getESCData("$HOV0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $HOV0: " + result);
                 switch (result)
                 {
                     case "$HOV1":
@@ -702,6 +724,8 @@ namespace GarviVik
                 // Retrieve LVC 
 
                 result = getESCData("$LVC0");
+                if (result.StartsWith("ERROR:"))
+                    throw new Exception("Failure reading $LVC0: " + result);
                 if (result != "$LVC0")
                 {
                     try
@@ -738,6 +762,7 @@ namespace GarviVik
 #if DEBUG
                 Debug.WriteLine("Exception (readESCData): " + ex.Message);
 #endif
+                toolStripStatusLabel1.Text = "Failure to read information from ESC";
             }
             isPopulating = false;
         }

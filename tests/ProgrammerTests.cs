@@ -122,6 +122,21 @@ namespace EscProgrammer.Tests
         }
 
         [Fact]
+        public void ReadFailsWhenTheEscDoesNotAnswerASetting()
+        {
+            EscSession.Run(() =>
+            {
+                // without LVC in its EEPROM the ESC answers $LVC0 with NAK
+                using (EscSession esc = new EscSession("VER=1.1\nMOD=1\nLVA=1\nOVC=1\nBRK=1\nTHR=2\nANG=1\nATR=1\nBEC=1\nGOV=1\nHOV=1\n"))
+                {
+                    esc.Pick(EscSession.Port);
+                    Assert.True(EscSession.Pump(() => esc.Status == "Failure to read information from ESC", 15000), esc.Status);
+                    Assert.False(esc.Get<GroupBox>("groupBox1").Enabled || esc.Get<Button>("btnWrite").Enabled);
+                }
+            });
+        }
+
+        [Fact]
         public void ModeRulesShowTheFieldsAndSetTheTiming()
         {
             EscSession.Run(() =>
