@@ -181,6 +181,7 @@ namespace GarviVik
                     return port.GetPropertyValue("Name").ToString();
                 }
             }
+            searcher.Dispose();
             return "";
         }
 
