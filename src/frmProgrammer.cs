@@ -281,7 +281,7 @@ namespace GarviVik
                 // We are going to read data
                 if (!_escIsOpen)
                 {
-                    String ReceivedData = (String)((SerialPort)sender).ReadLine();
+                    String ReceivedData = ((SerialPort)sender).ReadLine();
 #if DEBUG
                     Debug.WriteLine("Listen port got data: " + ReceivedData);
 #endif
@@ -457,8 +457,7 @@ namespace GarviVik
             {
                 if (this.InvokeRequired)
                 {
-                    UpdateInterfaceCallback updatedele = new UpdateInterfaceCallback(UpdateInterface);
-                    this.BeginInvoke(updatedele);
+                    this.BeginInvoke(new UpdateInterfaceCallback(UpdateInterface));
                 }
                 else
                 {
