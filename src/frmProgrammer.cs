@@ -331,9 +331,9 @@ namespace GarviVik
             {
                 if (!_escIsOpen)
                 {
-                    frmFirmwareUpdate frmexit = new frmFirmwareUpdate();
-                    frmexit.ShowDialog(this);
-                    frmexit.Dispose();
+                    frmFirmwareUpdate frmUpdate = new frmFirmwareUpdate();
+                    frmUpdate.ShowDialog(this);
+                    frmUpdate.Dispose();
                 }
                 else
                 {
@@ -840,11 +840,11 @@ namespace GarviVik
                 grpGov.Enabled = false;
                 groupBox1.Enabled = false;
                 
-                frmFirmwareUpdate frmexit = new frmFirmwareUpdate();
-                frmexit.FirmwareVersion = fwVersion;
-                frmexit.serialPort = _serial;
-                frmexit.ShowDialog(this);
-                frmexit.Dispose();
+                frmFirmwareUpdate frmUpdate = new frmFirmwareUpdate();
+                frmUpdate.FirmwareVersion = fwVersion;
+                frmUpdate.serialPort = _serial;
+                frmUpdate.ShowDialog(this);
+                frmUpdate.Dispose();
                 _escIsOpen = false;
 
 #if DEBUG
@@ -861,9 +861,9 @@ namespace GarviVik
                                     "Recovery",
                                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    frmFirmwareUpdate frmexit = new frmFirmwareUpdate();
-                    frmexit.ShowDialog(this);
-                    frmexit.Dispose();
+                    frmFirmwareUpdate frmUpdate = new frmFirmwareUpdate();
+                    frmUpdate.ShowDialog(this);
+                    frmUpdate.Dispose();
 
                     MessageBox.Show("Now you need to select port or autodetect and then reboot ESC to read settings.");
                 }
