@@ -31,7 +31,7 @@ namespace GarviVik
             cboMotorAccelerationDelay.SelectedIndex = 1;
             prepSerialPort();
                         
-            prePortList();
+            prepPortList();
 
             try
             {
@@ -124,7 +124,7 @@ namespace GarviVik
         /// <summary>
         /// Prepares the list of serial ports
         /// </summary>
-        private void prePortList()
+        private void prepPortList()
         {
             toolStripDropDownButton1.DropDownItems.Clear();
             for (int x = 0; x < SerialPort.GetPortNames().Length; x++)
