@@ -266,6 +266,15 @@ namespace GarviVik
             }
         }
 
+        // Reads a setting with getESCData; a failure ends the read in readESCdata's catch
+        private String readESCSetting(String Command)
+        {
+            String result = getESCData(Command);
+            if (result.StartsWith("ERROR:"))
+                throw new Exception("Failure reading " + Command + ": " + result);
+            return result;
+        }
+
         private void processResponse(String response)
         {
         }
@@ -483,15 +492,11 @@ namespace GarviVik
             try
             {
                 // see if the ESC has something to show
-                String result = getESCData("$VER0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $VER0: " + result);
+                String result = readESCSetting("$VER0");
                 fwVersion = result; // we need to store it for later
                 toolStripStatusLabel2.Text = "FW: " + result;
 
-                result = getESCData("$MOD0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $MOD0: " + result);
+                result = readESCSetting("$MOD0");
                 switch (result)
                 {
                     case "$MOD1":
@@ -512,9 +517,7 @@ namespace GarviVik
                 }
 
                 // retrieve LVA
-                result = getESCData("$LVA0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $LVA0: " + result);
+                result = readESCSetting("$LVA0");
                 switch (result)
                 {
                     case "$LVA1":
@@ -529,9 +532,7 @@ namespace GarviVik
                 }
 
                 // retrieve OVC
-                result = getESCData("$OVC0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $OVC0: " + result);
+                result = readESCSetting("$OVC0");
                 switch (result)
                 {
                     case "$OVC1":
@@ -543,9 +544,7 @@ namespace GarviVik
                 }
 
                 // retrieve BRK
-                result = getESCData("$BRK0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $BRK0: " + result);
+                result = readESCSetting("$BRK0");
                 switch (result)
                 {
                     case "$BRK1":
@@ -566,9 +565,7 @@ namespace GarviVik
                 }
 
                 // retrieve THR
-                result = getESCData("$THR0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $THR0: " + result);
+                result = readESCSetting("$THR0");
                 switch (result)
                 {
                     case "$THR1":
@@ -589,9 +586,7 @@ namespace GarviVik
                 }
 
                 // retrieve ANG
-                result = getESCData("$ANG0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $ANG0: " + result);
+                result = readESCSetting("$ANG0");
                 switch (result)
                 {
                     case "$ANG1":
@@ -615,9 +610,7 @@ namespace GarviVik
                 }
 
                 // retrieve ATR
-                result = getESCData("$ATR0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $ATR0: " + result);
+                result = readESCSetting("$ATR0");
                 switch (result)
                 {
                     case "$ATR1":
@@ -632,9 +625,7 @@ namespace GarviVik
                 }
 
                 // retrieve BEC
-                result = getESCData("$BEC0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $BEC0: " + result);
+                result = readESCSetting("$BEC0");
                 switch (result)
                 {
                     case "$BEC1":
@@ -649,9 +640,7 @@ namespace GarviVik
                 }
 
                 // Retrieve GOV
-                result = getESCData("$GOV0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $GOV0: " + result);
+                result = readESCSetting("$GOV0");
                 switch (result)
                 {
                     case "$GOV1":
@@ -690,9 +679,7 @@ namespace GarviVik
                 }
 
                 // Retrieve HOV
-                result = getESCData("$HOV0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $HOV0: " + result);
+                result = readESCSetting("$HOV0");
                 switch (result)
                 {
                     case "$HOV1":
@@ -723,9 +710,7 @@ namespace GarviVik
 
                 // Retrieve LVC 
 
-                result = getESCData("$LVC0");
-                if (result.StartsWith("ERROR:"))
-                    throw new Exception("Failure reading $LVC0: " + result);
+                result = readESCSetting("$LVC0");
                 if (result != "$LVC0")
                 {
                     try
